@@ -46,8 +46,11 @@ namespace UnityEngine {
 			obj.destroyed = true;
 		}
 		public void Invoke(string methodName, float time){
-			Time.pending.Add(new Time.Call { target = this, methodName = methodName, due = Time.time + time });
+			InvokeRepeating(methodName, time, 0f);
 		}
+		/// <summary>
+		/// A repeatRate of 0 runs the method once.
+		/// </summary>
 		public void InvokeRepeating(string methodName, float time, float repeatRate){
 			Time.pending.Add(new Time.Call { target = this, methodName = methodName, due = Time.time + time, repeatRate = repeatRate });
 		}
