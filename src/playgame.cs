@@ -18,14 +18,12 @@ public class playgame : MonoBehaviour {
 	/// would start with items already found.
 	/// </summary>
 	void Start(){
-		int rp;
-		rp=0;
-		SaveManager.en6=rp;
-		SaveManager.en5=rp;
-		SaveManager.en4=rp;
-		SaveManager.en3=rp;
-		SaveManager.en2=rp;
-		SaveManager.en1=rp;
+		SaveManager.en6=0;
+		SaveManager.en5=0;
+		SaveManager.en4=0;
+		SaveManager.en3=0;
+		SaveManager.en2=0;
+		SaveManager.en1=0;
 		AdColony.Configure("1.0", "YOUR_ADCOLONY_APP_ID", "YOUR_ADCOLONY_ZONE_ID");
 		// adstampil2 counts scene starts and is raised only after these checks. Ads are skipped
 		// while it is 0 or 1, and the Millennial Media interstitial waits until it is above 5.
